@@ -37,9 +37,9 @@ namespace c {
                 if (!string.IsNullOrEmpty(assemblyName)) {
                     assemblyName = assemblyName.Trim();
                     const string prefix = "nationalinstruments.labview170";
-                    // Compares only the leading prefix, case-insensitively, so a full display name
-                    // with version, culture and public key token still matches.
-                    if (string.Compare(assemblyName.ToLower(System.Globalization.CultureInfo.InvariantCulture), 0, prefix, 0, prefix.Length, true, System.Globalization.CultureInfo.InvariantCulture) == 0) {
+                    // Compares the simple name, case-insensitively, so a full display name with version,
+                    // culture and public key token still matches, but a longer name such as a satellite doesn't.
+                    if (string.Equals(new AssemblyName(assemblyName).Name, prefix, StringComparison.OrdinalIgnoreCase)) {
                         rtnAssembly = Assembly.LoadFrom(m_path);
                     }
                 }

@@ -15,6 +15,7 @@ namespace c {
 
         [Theory]
         [InlineData("System.Xml", "")]
+        [InlineData("NationalInstruments.LabVIEW170.resources, Culture=de", "")]
         [InlineData("NationalInstruments.LabVIEW170", "empty")]
         public void GivesNullForAnotherNameOrAFolderWithoutTheDll(string name, string folder) {
             CInterfaceAssemblyResolver.Path = Directory.CreateDirectory(Path.Combine(m_folder, folder)).FullName;

@@ -36,10 +36,10 @@ namespace c {
                 assemblyName = args.Name;
                 if (!string.IsNullOrEmpty(assemblyName)) {
                     assemblyName = assemblyName.Trim();
-                    const string prefix = "nationalinstruments.labview170";
+                    const string interfaceAssemblyName = "nationalinstruments.labview170";
                     // Compares the simple name, case-insensitively, so a full display name with version,
                     // culture and public key token still matches, but a longer name such as a satellite doesn't.
-                    if (string.Equals(new AssemblyName(assemblyName).Name, prefix, StringComparison.OrdinalIgnoreCase)) {
+                    if (string.Equals(new AssemblyName(assemblyName).Name, interfaceAssemblyName, StringComparison.OrdinalIgnoreCase)) {
                         rtnAssembly = Assembly.LoadFrom(m_path);
                     }
                 }
